@@ -15,6 +15,8 @@ using RenneVik.PushMessage.Response;
 
 namespace RenneVik.PushMessage.Client
 {
+    using Response = RenneVik.Response.Response;
+
     /// <summary>
     /// Ams访问客户端类
     /// </summary>

@@ -78,12 +78,12 @@ namespace RenneVik.PushMessage.Client
         public virtual Task<bool> SetAsync(SetSmsTemplateAccountRequest request, CancellationToken cancellationToken = default)
         {
             // CAP本地消息表请求
-            return SetAsync(service => service.SetAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplateAccount:Set", request, null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, $"smsTemplateAccount/set", default, null, request, default, default, "application/json", default, cancellationToken));
+            return SetAsync(service => service.SetAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplateAccount:Set", request, callbackName: null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, $"smsTemplateAccount/set", default, null, request, default, default, "application/json", default, cancellationToken));
         }
 
         public virtual Task<bool> SyncAsync(SyncRequest<SetSmsTemplateAccountRequest> request, CancellationToken cancellationToken = default)
         {
-            return SetAsync(service => service.SyncAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplateAccount:Sync", request, null, cancellationToken));
+            return SetAsync(service => service.SyncAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplateAccount:Sync", request, callbackName: null, cancellationToken));
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace RenneVik.PushMessage.Client
         public virtual Task<bool> DeleteAsync(KeySmsTemplateAccountRequest request, CancellationToken cancellationToken = default)
         {
             // CAP本地消息表请求
-            return SetAsync(service => service.DeleteAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplateAccount:Delete", request, null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, $"smsTemplateAccount/delete", default, request, null, default, default, "application/json", default, cancellationToken));
+            return SetAsync(service => service.DeleteAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplateAccount:Delete", request, callbackName: null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, $"smsTemplateAccount/delete", default, request, null, default, default, "application/json", default, cancellationToken));
         }
     }
 }

@@ -78,12 +78,12 @@ namespace RenneVik.PushMessage.Client
         public virtual Task<bool> SetAsync(SetSmsTemplatesRequest request, CancellationToken cancellationToken = default)
         {
             // CAP本地消息表请求
-            return SetAsync(service => service.SetAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplates:Set", request, null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, $"smsTemplates/set", default, null, request, default, default, "application/json", default, cancellationToken));
+            return SetAsync(service => service.SetAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplates:Set", request, callbackName: null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, $"smsTemplates/set", default, null, request, default, default, "application/json", default, cancellationToken));
         }
 
         public virtual Task<bool> SyncAsync(SyncRequest<SetSmsTemplatesRequest> request, CancellationToken cancellationToken = default)
         {
-            return SetAsync(service => service.SyncAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplates:Sync", request, null, cancellationToken));
+            return SetAsync(service => service.SyncAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplates:Sync", request, callbackName: null, cancellationToken));
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace RenneVik.PushMessage.Client
         public virtual Task<bool> DeleteAsync(KeySmsTemplatesRequest request, CancellationToken cancellationToken = default)
         {
             // CAP本地消息表请求
-            return SetAsync(service => service.DeleteAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplates:Delete", request, null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, $"smsTemplates/delete", default, request, null, default, default, "application/json", default, cancellationToken));
+            return SetAsync(service => service.DeleteAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.SmsTemplates:Delete", request, callbackName: null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, $"smsTemplates/delete", default, request, null, default, default, "application/json", default, cancellationToken));
         }
     }
 }

@@ -78,12 +78,12 @@ namespace RenneVik.PushMessage.Client
         public virtual Task<bool> SetAsync(SetVideoRoomReceiversRequest request, CancellationToken cancellationToken = default)
         {
             // CAP本地消息表请求
-            return SetAsync(service => service.SetAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.VideoRoomReceivers:Set", request, null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, $"videoRoomReceivers/set", default, null, request, default, default, "application/json", default, cancellationToken));
+            return SetAsync(service => service.SetAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.VideoRoomReceivers:Set", request, callbackName: null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Post, $"videoRoomReceivers/set", default, null, request, default, default, "application/json", default, cancellationToken));
         }
 
         public virtual Task<bool> SyncAsync(SyncRequest<SetVideoRoomReceiversRequest> request, CancellationToken cancellationToken = default)
         {
-            return SetAsync(service => service.SyncAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.VideoRoomReceivers:Sync", request, null, cancellationToken));
+            return SetAsync(service => service.SyncAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.VideoRoomReceivers:Sync", request, callbackName: null, cancellationToken));
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace RenneVik.PushMessage.Client
         public virtual Task<bool> DeleteAsync(KeyVideoRoomReceiversRequest request, CancellationToken cancellationToken = default)
         {
             // CAP本地消息表请求
-            return SetAsync(service => service.DeleteAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.VideoRoomReceivers:Delete", request, null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, $"videoRoomReceivers/delete", default, request, null, default, default, "application/json", default, cancellationToken));
+            return SetAsync(service => service.DeleteAsync(request, cancellationToken), publisher => publisher.PublishAsync("RenneVik.PushMessage.VideoRoomReceivers:Delete", request, callbackName: null, cancellationToken), baseUri => SendAsAsync<RenneVik.Response.Response>(HttpMethod.Delete, $"videoRoomReceivers/delete", default, request, null, default, default, "application/json", default, cancellationToken));
         }
     }
 }
