@@ -64,6 +64,21 @@ public class RecordClientTests(ServerFixture fixture) : IClassFixture<ServerFixt
         Assert.Empty(((CapBus)provider.GetRequiredService<ICapPublisher>()).Messages);
     }
 
+    [Fact]
+    public async Task A_client_registered_as_its_own_service_goes_on_to_the_server()
+    {
+        // as Furion registers an ITransient class under all its interfaces, its service's among them
+        using var provider = new ServiceCollection()
+            .AddTransient<IAmsTemplatesService, AmsTemplatesClient>()
+            .AddHttpClient("pushMsg", http => http.BaseAddress = new Uri(fixture.Url)).Services
+            .BuildServiceProvider();
+        var client = provider.GetRequiredService<IAmsTemplatesService>();
+
+        Assert.True(await client.SetAsync(new SetAmsTemplatesRequest { Id = "registered" }));
+        Assert.Equal("registered", (await client.GetAsync(new KeyAmsTemplatesRequest { Id = "registered" })).Id);
+        Assert.True(await client.DeleteAsync(new KeyAmsTemplatesRequest { Id = "registered" }));
+    }
+
     private static async Task RoundTrip<TPage, TList, TKey, TSet, TItem, TResponse>(IRecordService<TPage, TList, TKey, TSet, TItem, TResponse> client)
         where TPage : PageRequest, new() where TList : new() where TKey : KeyRequest, new() where TSet : SetRequest, new()
         where TItem : RecordResponse where TResponse : RecordResponse

@@ -14,11 +14,13 @@ public sealed class ServerFixture : IAsyncLifetime
 
     public ServiceProvider Provider { get; private set; } = null!;
 
+    public string Url => server.Urls.First();
+
     public async Task InitializeAsync()
     {
         server = await PushMessageServer.StartAsync();
         Provider = new ServiceCollection()
-            .AddHttpClient("pushMsg", http => http.BaseAddress = new Uri(server.Urls.First())).Services
+            .AddHttpClient("pushMsg", http => http.BaseAddress = new Uri(Url)).Services
             .BuildServiceProvider();
     }
 

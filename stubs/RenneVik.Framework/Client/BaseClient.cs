@@ -1,7 +1,8 @@
 // Stand-in for RenneVik.Client.BaseClient<TService> of the RenneVik framework (not published): a call goes
-// to the caller's own TService when one is registered, else a write goes out through the registered CAP
-// publisher, else the call goes over HTTP to the server named by the client ("pushMsg"), through the
-// HttpClient that the caller registered under that name.
+// to the caller's own TService when one is registered (not a client registered as its own service, as
+// Furion registers ITransient classes under all their interfaces), else a write goes out through the
+// registered CAP publisher, else the call goes over HTTP to the server named by the client ("pushMsg"),
+// through the HttpClient that the caller registered under that name.
 using System.Globalization;
 using System.Net.Http.Json;
 using System.Text;
@@ -25,7 +26,7 @@ public abstract class BaseClient<TService>(IServiceProvider provider, string nam
     /// </summary>
     protected async Task<T> GetAsync<T>(Func<TService, Task<T>> service, Func<string, Task<Response<T>>> remote)
     {
-        if (provider.GetService<TService>() is { } local)
+        if (provider.GetService<TService>() is { } local and not BaseClient<TService>)
             return await service(local);
         return (await remote(BaseUri)).Data!;
     }
@@ -35,7 +36,7 @@ public abstract class BaseClient<TService>(IServiceProvider provider, string nam
     /// </summary>
     protected async Task<bool> SetAsync(Func<TService, Task<bool>> service, Func<ICapPublisher, Task> publisher, Func<string, Task<RenneVik.Response.Response>>? remote = null)
     {
-        if (provider.GetService<TService>() is { } local)
+        if (provider.GetService<TService>() is { } local and not BaseClient<TService>)
             return await service(local);
         if (provider.GetService<ICapPublisher>() is { } capPublisher)
         {
