@@ -19,6 +19,8 @@ public abstract class BaseClient<TService>(IServiceProvider provider, string nam
 
     private HttpClient CreateHttpClient() => provider.GetRequiredService<IHttpClientFactory>().CreateClient(name);
 
+    private TService? LocalService => provider.GetService<TService>() is { } local and not BaseClient<TService> ? local : null;
+
     private string BaseUri => CreateHttpClient().BaseAddress?.ToString() ?? string.Empty;
 
     /// <summary>
@@ -26,7 +28,7 @@ public abstract class BaseClient<TService>(IServiceProvider provider, string nam
     /// </summary>
     protected async Task<T> GetAsync<T>(Func<TService, Task<T>> service, Func<string, Task<Response<T>>> remote)
     {
-        if (provider.GetService<TService>() is { } local and not BaseClient<TService>)
+        if (LocalService is { } local)
             return await service(local);
         return (await remote(BaseUri)).Data!;
     }
@@ -36,7 +38,7 @@ public abstract class BaseClient<TService>(IServiceProvider provider, string nam
     /// </summary>
     protected async Task<bool> SetAsync(Func<TService, Task<bool>> service, Func<ICapPublisher, Task> publisher, Func<string, Task<RenneVik.Response.Response>>? remote = null)
     {
-        if (provider.GetService<TService>() is { } local and not BaseClient<TService>)
+        if (LocalService is { } local)
             return await service(local);
         if (provider.GetService<ICapPublisher>() is { } capPublisher)
         {
